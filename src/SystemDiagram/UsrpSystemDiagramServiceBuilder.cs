@@ -76,6 +76,14 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemDiagram
 
             // Register the content removal service for the USRP RIO.
             helper.RegisterService<ContentRemovalService, UsrpRioRealTimeFpgaExternalDeviceKind>(new SystemControllerContentRemovalService());
+
+            // Register the hardware module display for the cabled USRP kinds.
+            var hardwareModuleContentService = new UsrpHardwareModuleContentService();
+            helper.RegisterService<SystemHardwareContentService, FpgaExternalDeviceKind>(hardwareModuleContentService);
+            helper.RegisterService<SystemHardwareContentService, UsrpX400FpgaExternalDeviceKind>(hardwareModuleContentService);
+
+            // Register the configuration table rows for the USRP RIO real-time target.
+            helper.RegisterService<ISystemDocumentSctContentService, UsrpRioRealTimeFpgaExternalDeviceKind>(UsrpRealTimeHardwareSctContentService.Create(new UsrpRioRealTimeFpgaExternalDeviceKind()));
         }
     }
 }

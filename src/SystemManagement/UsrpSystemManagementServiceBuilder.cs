@@ -1,5 +1,6 @@
 using System.ComponentModel.Composition;
 using NationalInstruments.SourceModel;
+using NationalInstruments.SystemApi.SystemManagement;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.Usrp.SystemDesign.SystemModel;
 
@@ -32,6 +33,11 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemManagement
 
             helper.RegisterService<RequiredSoftwareService, FpgaExternalDeviceKind>(requiredVersion);
             helper.RegisterService<RequiredSoftwareService, UsrpX400FpgaExternalDeviceKind>(requiredVersion);
+
+            // Register the discovered resource name for both device kinds.
+            var resourceChangeService = new UsrpSystemApiModificationProcessService();
+            helper.RegisterService<SystemApiResourceChangeService, FpgaExternalDeviceKind>(resourceChangeService);
+            helper.RegisterService<SystemApiResourceChangeService, UsrpX400FpgaExternalDeviceKind>(resourceChangeService);
         }
     }
 }

@@ -38,9 +38,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         };
 
         /// <summary>
-        /// These entries use the single-ID constructor, which stores 0 before the ID. For example,
-        /// 30959 becomes { 0, 30959 }, so ProductIdentifiers also yields an identifier with product
-        /// ID 0.
+        /// These entries use the single-ID constructor, which stores only that ID. For example,
+        /// 30959 becomes { 30959 }, so ProductIdentifiers yields one identifier.
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio80NameAliasValues =
         {
@@ -66,7 +65,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// <summary>
         /// This entry's ID 30806 matches Usrp2954RCatalogItem.ProductId. That class also declares
         /// LegacyProductId 30514, which is not listed here, so ProductIdentifiers for this entry
-        /// yields only 0 and 30806.
+        /// yields only 30806.
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio160NameAliasValues =
         {
@@ -216,12 +215,11 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         }
 
         /// <summary>
-        /// A 0 is always stored ahead of the single ID, so such an entry reports two identifiers,
-        /// the first having product ID 0.
+        /// Only the single ID is stored, so such an entry reports one identifier.
         /// </summary>
         internal UsrpTargetInfo(string catalogName, string displayName, string shortName, int deviceId) : this(catalogName, displayName, shortName)
         {
-            _deviceIds.AddRange(new[] { 0, deviceId });
+            _deviceIds.Add(deviceId);
         }
 
         #endregion
