@@ -213,7 +213,7 @@ namespace HostStandIn
             Plugin = plugin;
             _container = new CompositionContainer(new AssemblyCatalog(plugin));
             _container.ComposeExportedValue<ICompositionHost>(this);
-            Kinds = _container.GetExportedValues<KindInfo>().ToDictionary(k => KindName.Of(k.GetType()));
+            Kinds = _container.GetExportedValues<KindInfo>().ToDictionary(k => StaticName<KindName>(k.GetType()));
             Schemas = _container.GetExportedValues<NamespaceSchema>().ToList();
             var namespaces = Schemas.Select(s => s.NamespaceName).ToHashSet();
             foreach (var builder in _container.GetExports<IProcessServiceBuilder, IDictionary<string, object>>())
@@ -242,10 +242,14 @@ namespace HostStandIn
             Kinds.FirstOrDefault(k => k.Key.LocalName == localName);
 
         /// <summary>
-        /// Gets the catalog local name that a catalog entry declares in its static Name field.
+        /// Gets the name that a kind or catalog entry declares in its static Name field.
         /// </summary>
-        public static string CatalogName(Type itemType) =>
-            ((XName)itemType.GetField("Name", BindingFlags.Public | BindingFlags.Static).GetValue(null)).LocalName;
+        public static T StaticName<T>(Type type) => (T)type.GetField("Name", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+
+        /// <summary>
+        /// Gets the catalog local name that a catalog entry declares.
+        /// </summary>
+        public static string CatalogName(Type itemType) => StaticName<XName>(itemType).LocalName;
 
         /// <summary>
         /// Builds the catalog entry of that local name and returns its root device.

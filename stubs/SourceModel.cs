@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using System.Reflection;
 using System.Xml.Linq;
 using NationalInstruments.CommonModel;
 using NationalInstruments.SystemModel;
@@ -41,11 +40,6 @@ namespace NationalInstruments.SourceModel
         /// Gets the kind name for a local name in a namespace.
         /// </summary>
         public static KindName Get(string localName, string namespaceName) => new(localName, namespaceName);
-
-        /// <summary>
-        /// Gets the kind name that a kind class declares in its static Name field.
-        /// </summary>
-        public static KindName Of(Type kindType) => (KindName)kindType.GetField("Name", BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
 
         /// <inheritdoc />
         public override string ToString() => LocalName;
