@@ -23,7 +23,7 @@ try
         case "palette" when args.Length == 1:
             foreach (var entry in host.Palette())
             {
-                Console.WriteLine($"{entry.CatalogName}: {entry.DisplayName} ({entry.ShortName}), category {entry.Category.Name}, weight {entry.Weight}");
+                Console.WriteLine($"{entry.CatalogName}: {entry.DisplayName} ({entry.ShortName}), icons {string.Join(", ", entry.Icons)}, category {entry.Category.Name}, weight {entry.Weight}");
             }
 
             break;

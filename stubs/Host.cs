@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.Linq;
@@ -107,7 +108,13 @@ namespace HostStandIn
 
     public sealed record RemoteSystem(string DeviceClass, string OperatingSystemArchitecture) : IRemoteSystem;
 
-    public sealed record PaletteEntry(string CatalogName, string DisplayName, string ShortName, Type Category, double Weight);
+    public sealed record PaletteEntry(string CatalogName, string DisplayName, string ShortName, Type Category, double Weight)
+    {
+        /// <summary>
+        /// Gets the file names of the icons that the entry declares, as opened from the plug-in, each once.
+        /// </summary>
+        public IReadOnlyList<string> Icons { get; init; }
+    }
 
     #endregion
 
@@ -294,7 +301,10 @@ namespace HostStandIn
                     strings.GetString(display.DisplayNameResourceKey),
                     strings.GetString(display.ShortNameResourceKey),
                     info.GetType().BaseType.GetGenericArguments()[0],
-                    display.Weight);
+                    display.Weight)
+                {
+                    Icons = OpenIcons(display.PaletteIconPath, display.SmallIconPath, display.PartsViewIconPath, display.LargeIconPath, display.IconViewIconPath),
+                };
             }
 
             foreach (var item in GetExports<ICatalogItemExport<KindInfo>>())
@@ -302,14 +312,35 @@ namespace HostStandIn
                 var palette = item.GetType().GetCustomAttribute<WithPaletteDisplayInfoMetadataAttribute>();
                 if (palette != null)
                 {
+                    var icons = item.GetType().GetCustomAttribute<WithDiagramIconsMetadataAttribute>();
                     yield return new PaletteEntry(
                         CatalogName(palette.CatalogItemType),
                         strings.GetString(palette.DisplayNameResourceKey),
                         strings.GetString(palette.ShortNameResourceKey),
                         palette.ParentCategory,
-                        palette.Weight);
+                        palette.Weight)
+                    {
+                        Icons = OpenIcons(palette.PaletteIconPath, palette.SmallIconPath, icons.PartsViewIconPath, icons.SearchIconPath, icons.IconViewIconPath),
+                    };
                 }
             }
+        }
+
+        /// <summary>
+        /// Opens each icon from the plug-in assembly at the path after ";component/" in its pack URI.
+        /// </summary>
+        private List<string> OpenIcons(params string[] packUris)
+        {
+            const string component = ";component/";
+            var icons = new List<string>();
+            foreach (var path in packUris.Select(u => u[(u.IndexOf(component, StringComparison.Ordinal) + component.Length)..]).Distinct())
+            {
+                using var stream = Plugin.GetManifestResourceStream(path) ?? throw new InvalidOperationException($"the plug-in has no icon {path}");
+                XDocument.Load(stream);
+                icons.Add(Path.GetFileName(path));
+            }
+
+            return icons;
         }
 
         public void Dispose() => _container.Dispose();

@@ -22,11 +22,13 @@ namespace NationalInstruments.Usrp.SystemDesign.Tests
         public void PaletteListsEveryEntryWithNamesFromTheResources()
         {
             var palette = Host.Palette().ToList();
+            var names = palette.Select(p => p with { Icons = null }).ToList();
 
             Assert.Equal(18, palette.Count);
-            Assert.Contains(new PaletteEntry("USRP-2940R", "USRP N2940", "N2940", typeof(DesktopUsrpRioPaletteCategory), 0.4), palette);
-            Assert.Contains(new PaletteEntry("USRP-2974", "USRP N2974 Clock at 200 MHz", "N2974 at 200 MHz", typeof(DesktopUsrpRioPaletteCategory), 0.4), palette);
+            Assert.Contains(new PaletteEntry("USRP-2940R", "USRP N2940", "N2940", typeof(DesktopUsrpRioPaletteCategory), 0.4), names);
+            Assert.Contains(new PaletteEntry("USRP-2974", "USRP N2974 Clock at 200 MHz", "N2974 at 200 MHz", typeof(DesktopUsrpRioPaletteCategory), 0.4), names);
             Assert.Equal(18, palette.Select(p => p.CatalogName).Distinct().Count());
+            Assert.All(palette, p => Assert.Equal(new[] { "Palette_USRPRIO40x40.xml", "PartsView_USRPRio40x40.xml", "IconView_USRPRIO160x160.xml" }, p.Icons));
         }
 
         [Fact]
