@@ -91,8 +91,9 @@ namespace NationalInstruments.Usrp.SystemDesign.Tests
             Assert.Equal(("USRP-2940R", "USRP N2940", "N2940"), (first.CatalogName, first.DisplayName, first.ShortName));
             Assert.Same(Usrp2940RCatalogItem.Name, first.CatalogXName);
 
-            // The whole list is the 40, 120 and 160 groups, then the real-time group; the 80 and X400 groups stay out.
+            // The whole list is the 40, 80, 120 and 160 groups, then the real-time group; the X400 group stays out.
             var expected = UsrpCatalogItems.FpgaUsrpRio40NameAliasValues
+                .Concat(UsrpCatalogItems.FpgaUsrpRio80NameAliasValues)
                 .Concat(UsrpCatalogItems.FpgaUsrpRio120NameAliasValues)
                 .Concat(UsrpCatalogItems.FpgaUsrpRio160NameAliasValues)
                 .Concat(UsrpCatalogItems.RealTimeFpgaUsrpRio160NameAliasValues)
@@ -140,7 +141,6 @@ namespace NationalInstruments.Usrp.SystemDesign.Tests
         public void SingleIdTargetsReportOneIdentifierAndPairsKeepTheirOrder()
         {
             var singles = UsrpCatalogItems.FpgaUsrpRio80NameAliasValues
-                .Concat(UsrpCatalogItems.FpgaUsrpRio160NameAliasValues)
                 .Concat(UsrpCatalogItems.RealTimeFpgaUsrpRio160NameAliasValues)
                 .Concat(UsrpCatalogItems.FpgaUsrpX400NameAliasValues);
             foreach (var target in singles)

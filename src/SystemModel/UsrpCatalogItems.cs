@@ -63,14 +63,14 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         };
 
         /// <summary>
-        /// This entry's ID 30806 matches Usrp2954RCatalogItem.ProductId. That class also declares
-        /// LegacyProductId 30514, which is not listed here, so ProductIdentifiers for this entry
-        /// yields only 30806.
+        /// Like the 40 group, each entry lists its catalog item's LegacyProductId before its
+        /// ProductId. For example, the USRP-2954R entry carries 30514 and 30810, so the device is
+        /// matched under either ID.
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio160NameAliasValues =
         {
-            new UsrpTargetInfo(Usrp2944RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2944Clock200DisplayName, LocalizedStrings.Usrp2944Clock200ShortName, 30806),
-            new UsrpTargetInfo(Usrp2954RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2954Clock200DisplayName, LocalizedStrings.Usrp2954Clock200ShortName, 30810)
+            new UsrpTargetInfo(Usrp2944RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2944Clock200DisplayName, LocalizedStrings.Usrp2944Clock200ShortName, new Collection<int> { 30510, 30806 }),
+            new UsrpTargetInfo(Usrp2954RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2954Clock200DisplayName, LocalizedStrings.Usrp2954Clock200ShortName, new Collection<int> { 30514, 30810 })
         };
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// <summary>
         /// Gets an enumerable collection of valid USRP device/catalog name alias pairs supported under Windows and Linux.
         /// </summary>
-        public static IEnumerable<UsrpTargetInfo> FpgaUsrpRioNameAliasValues => FpgaUsrpRio40NameAliasValues.Concat(FpgaUsrpRio120NameAliasValues).Concat(FpgaUsrpRio160NameAliasValues).Concat(RealTimeFpgaUsrpRio160NameAliasValues);
+        public static IEnumerable<UsrpTargetInfo> FpgaUsrpRioNameAliasValues => FpgaUsrpRio40NameAliasValues.Concat(FpgaUsrpRio80NameAliasValues).Concat(FpgaUsrpRio120NameAliasValues).Concat(FpgaUsrpRio160NameAliasValues).Concat(RealTimeFpgaUsrpRio160NameAliasValues);
 
         /// <summary>
         /// Gets an enumerable collection of valid USRP device/catalog name alias pairs supported under Windows and Linux.
