@@ -204,12 +204,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     #region Devices
-    /// <summary>
-    /// The second and third attribute arguments repeat ProductId and LegacyProductId. Keep them in
-    /// step with the constants below when either one changes.
-    /// </summary>
     [ExportItemToCatalog(typeof(Usrp2940RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30803, new[] { 30507 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2940R", "Model")]
     public class Usrp2940RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -232,7 +228,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2942RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30804, new[] { 30508 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2942R", "Model")]
     public class Usrp2942RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -251,7 +247,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2943RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30805, new[] { 30509 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2943R", "Model")]
     public class Usrp2943RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -269,7 +265,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2950RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30807, new[] { 30511 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2950R", "Model")]
     public class Usrp2950RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -287,7 +283,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2952RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30808, new[] { 30512 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2952R", "Model")]
     public class Usrp2952RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -305,7 +301,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2953RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30809, new[] { 30513 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2953R", "Model")]
     public class Usrp2953RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -323,7 +319,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2940R120CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30811, new[] { 30715 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2940R120", "Model")]
     public class Usrp2940R120CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -341,7 +337,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2942R120CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30812, new[] { 30716 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2942R120", "Model")]
     public class Usrp2942R120CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -359,7 +355,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2943R120CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30813, new[] { 30717 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2943R120", "Model")]
     public class Usrp2943R120CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -377,7 +373,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2944RCatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30806, new[] { 30510 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2944R", "Model")]
     public class Usrp2944RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -399,7 +395,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     /// rather than from a context help key.
     /// </summary>
     [ExportItemToCatalog(typeof(Usrp2945CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30959)]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId)]
     [WithPaletteDisplayInfoMetadata(typeof(Usrp2945CatalogItem), "Usrp2945Clock200DisplayName", ShortNameResourceKey = "Usrp2945Clock200ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(NationalInstruments.SystemDiagram.Design.DesktopUsrpRioPaletteCategory))]
     [WithDiagramIconsMetadata(PartsViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", SearchIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/IconView_USRPRIO160x160.xml")]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
@@ -417,7 +413,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2950R120CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30814, new[] { 30718 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2950R120", "Model")]
     public class Usrp2950R120CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -435,7 +431,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2952R120CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30815, new[] { 30719 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2952R120", "Model")]
     public class Usrp2952R120CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -453,7 +449,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     }
 
     [ExportItemToCatalog(typeof(Usrp2953R120CatalogItem))]
-    [WithHardwareIdentifierMetadata(4243, 30816, new[] { 30720 })]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId, new[] { LegacyProductId })]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     [WithContextHelpMetadata("USRP-2953R120", "Model")]
     public class Usrp2953R120CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>

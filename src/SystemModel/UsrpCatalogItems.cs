@@ -24,17 +24,16 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// <summary>
         /// Each entry pairs a catalog name with its product IDs, and the order of IDs matters. For
         /// example, the USRP-2940R entry carries 30507 and 30803, so ProductIdentifiers yields two
-        /// hardware identifiers and the device is matched under either ID. Keep each name's IDs in
-        /// step with the ProductId and LegacyProductId constants on its catalog item.
+        /// hardware identifiers and the device is matched under either ID.
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio40NameAliasValues =
         {
-            new UsrpTargetInfo(Usrp2940RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2940DisplayName, LocalizedStrings.Usrp2940ShortName, new Collection<int> { 30507, 30803 }),
-            new UsrpTargetInfo(Usrp2942RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2942DisplayName, LocalizedStrings.Usrp2942ShortName, new Collection<int> { 30508, 30804 }),
-            new UsrpTargetInfo(Usrp2943RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2943DisplayName, LocalizedStrings.Usrp2943ShortName, new Collection<int> { 30509, 30805 }),
-            new UsrpTargetInfo(Usrp2950RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2950DisplayName, LocalizedStrings.Usrp2950ShortName, new Collection<int> { 30511, 30807 }),
-            new UsrpTargetInfo(Usrp2952RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2952DisplayName, LocalizedStrings.Usrp2952ShortName, new Collection<int> { 30512, 30808 }),
-            new UsrpTargetInfo(Usrp2953RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2953DisplayName, LocalizedStrings.Usrp2953ShortName, new Collection<int> { 30513, 30809 })
+            new UsrpTargetInfo(Usrp2940RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2940DisplayName, LocalizedStrings.Usrp2940ShortName, new Collection<int> { Usrp2940RCatalogItem.LegacyProductId, Usrp2940RCatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2942RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2942DisplayName, LocalizedStrings.Usrp2942ShortName, new Collection<int> { Usrp2942RCatalogItem.LegacyProductId, Usrp2942RCatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2943RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2943DisplayName, LocalizedStrings.Usrp2943ShortName, new Collection<int> { Usrp2943RCatalogItem.LegacyProductId, Usrp2943RCatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2950RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2950DisplayName, LocalizedStrings.Usrp2950ShortName, new Collection<int> { Usrp2950RCatalogItem.LegacyProductId, Usrp2950RCatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2952RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2952DisplayName, LocalizedStrings.Usrp2952ShortName, new Collection<int> { Usrp2952RCatalogItem.LegacyProductId, Usrp2952RCatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2953RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2953DisplayName, LocalizedStrings.Usrp2953ShortName, new Collection<int> { Usrp2953RCatalogItem.LegacyProductId, Usrp2953RCatalogItem.ProductId })
         };
 
         /// <summary>
@@ -43,8 +42,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio80NameAliasValues =
         {
-            new UsrpTargetInfo(Usrp2945CatalogItem.Name.LocalName, LocalizedStrings.Usrp2945Clock200DisplayName, LocalizedStrings.Usrp2945Clock200ShortName, 30959),
-            new UsrpTargetInfo(Usrp2955CatalogItem.Name.LocalName, LocalizedStrings.Usrp2955Clock200DisplayName, LocalizedStrings.Usrp2955Clock200ShortName, 30960)
+            new UsrpTargetInfo(Usrp2945CatalogItem.Name.LocalName, LocalizedStrings.Usrp2945Clock200DisplayName, LocalizedStrings.Usrp2945Clock200ShortName, Usrp2945CatalogItem.ProductId),
+            new UsrpTargetInfo(Usrp2955CatalogItem.Name.LocalName, LocalizedStrings.Usrp2955Clock200DisplayName, LocalizedStrings.Usrp2955Clock200ShortName, Usrp2955CatalogItem.ProductId)
         };
 
         /// <summary>
@@ -54,12 +53,12 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio120NameAliasValues =
         {
-            new UsrpTargetInfo(Usrp2940R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2940Clock200DisplayName, LocalizedStrings.Usrp2940Clock200ShortName, new Collection<int> { 30715, 30811 }),
-            new UsrpTargetInfo(Usrp2942R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2942Clock200DisplayName, LocalizedStrings.Usrp2942Clock200ShortName, new Collection<int> { 30716, 30812 }),
-            new UsrpTargetInfo(Usrp2943R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2943Clock200DisplayName, LocalizedStrings.Usrp2943Clock200ShortName, new Collection<int> { 30717, 30813 }),
-            new UsrpTargetInfo(Usrp2950R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2950Clock200DisplayName, LocalizedStrings.Usrp2950Clock200ShortName, new Collection<int> { 30718, 30814 }),
-            new UsrpTargetInfo(Usrp2952R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2952Clock200DisplayName, LocalizedStrings.Usrp2952Clock200ShortName, new Collection<int> { 30719, 30815 }),
-            new UsrpTargetInfo(Usrp2953R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2953Clock200DisplayName, LocalizedStrings.Usrp2953Clock200ShortName, new Collection<int> { 30720, 30816 })
+            new UsrpTargetInfo(Usrp2940R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2940Clock200DisplayName, LocalizedStrings.Usrp2940Clock200ShortName, new Collection<int> { Usrp2940R120CatalogItem.LegacyProductId, Usrp2940R120CatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2942R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2942Clock200DisplayName, LocalizedStrings.Usrp2942Clock200ShortName, new Collection<int> { Usrp2942R120CatalogItem.LegacyProductId, Usrp2942R120CatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2943R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2943Clock200DisplayName, LocalizedStrings.Usrp2943Clock200ShortName, new Collection<int> { Usrp2943R120CatalogItem.LegacyProductId, Usrp2943R120CatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2950R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2950Clock200DisplayName, LocalizedStrings.Usrp2950Clock200ShortName, new Collection<int> { Usrp2950R120CatalogItem.LegacyProductId, Usrp2950R120CatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2952R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2952Clock200DisplayName, LocalizedStrings.Usrp2952Clock200ShortName, new Collection<int> { Usrp2952R120CatalogItem.LegacyProductId, Usrp2952R120CatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2953R120CatalogItem.Name.LocalName, LocalizedStrings.Usrp2953Clock200DisplayName, LocalizedStrings.Usrp2953Clock200ShortName, new Collection<int> { Usrp2953R120CatalogItem.LegacyProductId, Usrp2953R120CatalogItem.ProductId })
         };
 
         /// <summary>
@@ -69,8 +68,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpRio160NameAliasValues =
         {
-            new UsrpTargetInfo(Usrp2944RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2944Clock200DisplayName, LocalizedStrings.Usrp2944Clock200ShortName, new Collection<int> { 30510, 30806 }),
-            new UsrpTargetInfo(Usrp2954RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2954Clock200DisplayName, LocalizedStrings.Usrp2954Clock200ShortName, new Collection<int> { 30514, 30810 })
+            new UsrpTargetInfo(Usrp2944RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2944Clock200DisplayName, LocalizedStrings.Usrp2944Clock200ShortName, new Collection<int> { Usrp2944RCatalogItem.LegacyProductId, Usrp2944RCatalogItem.ProductId }),
+            new UsrpTargetInfo(Usrp2954RCatalogItem.Name.LocalName, LocalizedStrings.Usrp2954Clock200DisplayName, LocalizedStrings.Usrp2954Clock200ShortName, new Collection<int> { Usrp2954RCatalogItem.LegacyProductId, Usrp2954RCatalogItem.ProductId })
         };
 
         /// <summary>
@@ -81,7 +80,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// </summary>
         private static readonly UsrpTargetInfo[] _realTimeFpgaUsrpRio160NameAliasValues =
         {
-            new UsrpTargetInfo(Usrp2974CatalogItem.Name.LocalName, LocalizedStrings.Usrp2974Clock200DisplayName, LocalizedStrings.Usrp2974Clock200ShortName, 31131)
+            new UsrpTargetInfo(Usrp2974CatalogItem.Name.LocalName, LocalizedStrings.Usrp2974Clock200DisplayName, LocalizedStrings.Usrp2974Clock200ShortName, Usrp2974CatalogItem.ProductId)
         };
 
         /// <summary>
@@ -90,7 +89,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// </summary>
         private static readonly UsrpTargetInfo[] _fpgaUsrpX400NameAliasValues =
         {
-            new UsrpTargetInfo(UsrpX410CatalogItem.Name.LocalName, LocalizedStrings.UsrpX410DisplayName, LocalizedStrings.UsrpX410ShortName, 50372)
+            new UsrpTargetInfo(UsrpX410CatalogItem.Name.LocalName, LocalizedStrings.UsrpX410DisplayName, LocalizedStrings.UsrpX410ShortName, UsrpX410CatalogItem.ProductId)
         };
 
         #endregion
@@ -249,7 +248,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// <summary>
         /// Gets the collection of <see cref="HardwareIdentifier"/> for regular and legacy (if supported) identifiers.
         /// </summary>
-        public IEnumerable<HardwareIdentifier> ProductIdentifiers => _deviceIds.Select(i => new HardwareIdentifier(1, 4243, i));
+        public IEnumerable<HardwareIdentifier> ProductIdentifiers => _deviceIds.Select(i => new HardwareIdentifier(UsrpCatalogConstants.RioUsrpBusType, UsrpCatalogConstants.VendorId, i));
 
         #endregion
     }
@@ -258,7 +257,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     /// Provides stable unique identifier information about the USRP (NI-2955) to AE 2016.
     /// </summary>
     [ExportItemToCatalog(typeof(Usrp2955CatalogItem))]
-    [WithHardwareIdentifierMetadata(1, 4243, ProductId)]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.RioUsrpBusType, UsrpCatalogConstants.VendorId, ProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForDesignAndRun)]
     [WithContextHelpMetadata("USRP-2955", "Model")]
     [WithPaletteDisplayInfoMetadata(typeof(Usrp2955CatalogItem), "Usrp2955Clock200DisplayName", ShortNameResourceKey = "Usrp2955Clock200ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
@@ -305,7 +304,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     /// Provides stable unique identifier information about the USRP (NI-2954R) to AE 2016.
     /// </summary>
     [ExportItemToCatalog(typeof(Usrp2954RCatalogItem))]
-    [WithHardwareIdentifierMetadata(1, 4243, ProductId, LegacyProductId)]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.RioUsrpBusType, UsrpCatalogConstants.VendorId, ProductId, LegacyProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForDesignAndRun)]
     [WithContextHelpMetadata("USRP-2954R", "Model")]
     public class Usrp2954RCatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
@@ -354,17 +353,13 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     /// Provides stable unique identifier information about the USRP (NI-2974) system to AE 2017.
     /// </summary>
     [ExportItemToCatalog(typeof(Usrp2974CatalogItem))]
-    [WithHardwareIdentifierMetadata("National Instruments", "NI USRP-2974", 6, 4243, ProductId)]
+    [WithHardwareIdentifierMetadata("National Instruments", ModelName, 6, UsrpCatalogConstants.VendorId, ProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForRun)]
     [WithContextHelpMetadata("USRP-2974", "Model")]
     [WithPaletteDisplayInfoMetadata(typeof(Usrp2974CatalogItem), "Usrp2974Clock200DisplayName", ShortNameResourceKey = "Usrp2974Clock200ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
     [WithDiagramIconsMetadata(PartsViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", SearchIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/IconView_USRPRIO160x160.xml")]
     public class Usrp2974CatalogItem : ICatalogItemExport<UsrpRioRealTimeFpgaExternalDeviceKind>
     {
-        /// <summary>
-        /// The model name passed to the build method matches the model string in the hardware
-        /// identifier attribute. Keep the two in step.
-        /// </summary>
         internal const string LocalName = "USRP-2974";
         /// <summary>
         /// model number
@@ -405,7 +400,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     /// Provides USRP X410 system.
     /// </summary>
     [ExportItemToCatalog(typeof(UsrpX410CatalogItem))]
-    [WithHardwareIdentifierMetadata(1, 4243, ProductId)]
+    [WithHardwareIdentifierMetadata(UsrpCatalogConstants.RioUsrpBusType, UsrpCatalogConstants.VendorId, ProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForDesignAndRun)]
     [WithContextHelpMetadata("USRP-X410", "Model")]
     [WithPaletteDisplayInfoMetadata(typeof(UsrpX410CatalogItem), "UsrpX410DisplayName", ShortNameResourceKey = "UsrpX410ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
