@@ -1,4 +1,5 @@
 using System.Xml.Linq;
+using NationalInstruments.Usrp.SystemDesign.SystemModel;
 
 namespace NationalInstruments.Usrp.SystemDesign.SystemDiagram
 {
@@ -20,6 +21,6 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemDiagram
         /// Gets the unique id for an element or kind using our model namespace.
         /// </summary>
         public static readonly XName UsrpUniqueId =
-            XName.Get("Usrp", "http://www.ni.com/SystemDesigner/Usrp/SystemModel");
+            XName.Get("Usrp", UsrpSystemModelNamespaceSchema.XmlNamespaceName);
     }
 }

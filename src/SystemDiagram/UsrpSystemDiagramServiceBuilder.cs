@@ -11,11 +11,11 @@ using NationalInstruments.Usrp.SystemDesign.SystemModel;
 namespace NationalInstruments.Usrp.SystemDesign.SystemDiagram
 {
     /// <summary>
-    /// One shared instance is created by MEF. The URI ties this builder to the USRP system model,
-    /// so it must match the model's namespace exactly.
+    /// One shared instance is created by MEF. The schema's namespace ties this builder to the USRP
+    /// system model.
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [ProcessServiceBuilder("http://www.ni.com/SystemDesigner/Usrp/SystemModel")]
+    [ProcessServiceBuilder(UsrpSystemModelNamespaceSchema.XmlNamespaceName)]
     internal class UsrpSystemDiagramServiceBuilder : IProcessServiceBuilder
     {
         /// <summary>

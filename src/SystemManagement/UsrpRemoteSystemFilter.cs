@@ -4,11 +4,10 @@ using System.ComponentModel.Composition;
 namespace NationalInstruments.Usrp.SystemDesign.SystemManagement
 {
     /// <summary>
-    /// The attribute's device class and architecture strings must equal DeviceClass and the literal
-    /// checked in SupportsSystem, or the filter's advertised systems will disagree with what it
-    /// accepts.
+    /// The attribute's architecture string must equal the literal checked in SupportsSystem, or the
+    /// filter's advertised systems will disagree with what it accepts.
     /// </summary>
-    [ExportRemoteSystemFilter("USRP Stand-Alone Devices", new[] { "NI-Linux x64" })]
+    [ExportRemoteSystemFilter(DeviceClass, new[] { "NI-Linux x64" })]
     [PartCreationPolicy(CreationPolicy.Shared)]
     internal class UsrpRemoteSystemFilter : IRemoteSystemFilter
     {

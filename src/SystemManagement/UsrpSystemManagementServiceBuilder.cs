@@ -11,7 +11,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemManagement
     /// from a single object.
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [ProcessServiceBuilder("http://www.ni.com/SystemDesigner/Usrp/SystemModel")]
+    [ProcessServiceBuilder(UsrpSystemModelNamespaceSchema.XmlNamespaceName)]
     internal class UsrpSystemManagementServiceBuilder : IProcessServiceBuilder
     {
         public void Build(IProcessServiceBuilderHelper helper)

@@ -5,9 +5,11 @@ using System.Xml.Linq;
 using NationalInstruments.MetaDiagram.SourceModel;
 using NationalInstruments.Mxi.SystemDesign.SystemModel;
 using NationalInstruments.SourceModel;
+using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.SourceModel;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
+using NationalInstruments.Usrp.SystemDesign.SystemDiagram;
 
 namespace NationalInstruments.Usrp.SystemDesign.SystemModel
 {
@@ -27,7 +29,7 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
         /// </summary>
         public static XName GetUsrpCatalogXName(string name)
         {
-            return XName.Get(name, "http://www.ni.com/SystemDesigner/Usrp/SystemModel");
+            return XName.Get(name, UsrpSystemModelNamespaceSchema.XmlNamespaceName);
         }
 
         public static void BuildUsrpRio120Device(string localName, ICatalogItemBuilder builder)
@@ -36,21 +38,21 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
             // layout.
             var portConfigurations = new Dictionary<string, Collection<string>>();
             portConfigurations.Add("MXI", new Collection<string> { CopperG1X4ConnectorCatalogItem.Name.ToString() });
-            BuildFpgaExternalDevice(localName, "USRP", portConfigurations, builder);
+            BuildFpgaExternalDevice(localName, UsrpCatalogConstants.UsrpAliasName, portConfigurations, builder);
         }
 
         public static void BuildUsrpRio200Device(string localName, string modelName, ICatalogItemBuilder builder)
         {
             var portConfigurations = new Dictionary<string, Collection<string>>();
             portConfigurations.Add("MXI", new Collection<string> { CopperG1X4ConnectorCatalogItem.Name.ToString() });
-            BuildFpgaExternalDevice(localName, "USRP", portConfigurations, builder);
+            BuildFpgaExternalDevice(localName, UsrpCatalogConstants.UsrpAliasName, portConfigurations, builder);
         }
 
         public static void BuildUsrpRio200TwinRxDevice(string localName, string modelName, ICatalogItemBuilder builder)
         {
             var portConfigurations = new Dictionary<string, Collection<string>>();
             portConfigurations.Add("MXI", new Collection<string> { CopperG1X4ConnectorCatalogItem.Name.ToString() });
-            BuildFpgaExternalDevice(localName, "USRP", portConfigurations, builder);
+            BuildFpgaExternalDevice(localName, UsrpCatalogConstants.UsrpAliasName, portConfigurations, builder);
         }
 
         public static void BuildUsrpRioRealTime200Device(string localName, string modelName, ICatalogItemBuilder builder)
@@ -64,14 +66,14 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
             // The real-time path makes the device a system controller and gives its PCIe port the
             // downstream configuration. The other builders give their PCIe port the upstream
             // configuration.
-            BuildRealTimeFpgaDevice(localName, "USRP", UsrpRioRealTimeFpgaExternalDeviceKind.Name, portConfigurations, builder);
+            BuildRealTimeFpgaDevice(localName, UsrpCatalogConstants.UsrpAliasName, UsrpRioRealTimeFpgaExternalDeviceKind.Name, portConfigurations, builder);
         }
 
         public static void BuildUsrpRio400Device(string localName, string modelName, ICatalogItemBuilder builder)
         {
             var portConfigurations = new Dictionary<string, Collection<string>>();
             portConfigurations.Add("MXI", new Collection<string> { CopperG1X4ConnectorCatalogItem.Name.ToString() });
-            BuildUsrpX400FpgaDevice(localName, "USRP", portConfigurations, builder);
+            BuildUsrpX400FpgaDevice(localName, UsrpCatalogConstants.UsrpAliasName, portConfigurations, builder);
         }
 
         /// <summary>
@@ -396,8 +398,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     /// </summary>
     [ExportItemToCatalog(typeof(Usrp2945CatalogItem))]
     [WithHardwareIdentifierMetadata(UsrpCatalogConstants.VendorId, ProductId)]
-    [WithPaletteDisplayInfoMetadata(typeof(Usrp2945CatalogItem), "Usrp2945Clock200DisplayName", ShortNameResourceKey = "Usrp2945Clock200ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(NationalInstruments.SystemDiagram.Design.DesktopUsrpRioPaletteCategory))]
-    [WithDiagramIconsMetadata(PartsViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", SearchIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/IconView_USRPRIO160x160.xml")]
+    [WithPaletteDisplayInfoMetadata(typeof(Usrp2945CatalogItem), "Usrp2945Clock200DisplayName", ShortNameResourceKey = "Usrp2945Clock200ShortName", PaletteIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPaletteIcon, SmallIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
+    [WithDiagramIconsMetadata(PartsViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, SearchIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, IconViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioIconViewIcon)]
     [WithPlatformSupportMetadata(PlatformSupportType.StandardPxiInclusive)]
     public class Usrp2945CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
     {

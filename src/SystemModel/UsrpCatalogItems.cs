@@ -6,6 +6,7 @@ using NationalInstruments.SystemDiagram.SourceModel;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
 using NationalInstruments.Usrp.SystemDesign.Resources;
+using NationalInstruments.Usrp.SystemDesign.SystemDiagram;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
@@ -260,8 +261,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     [WithHardwareIdentifierMetadata(UsrpCatalogConstants.RioUsrpBusType, UsrpCatalogConstants.VendorId, ProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForDesignAndRun)]
     [WithContextHelpMetadata("USRP-2955", "Model")]
-    [WithPaletteDisplayInfoMetadata(typeof(Usrp2955CatalogItem), "Usrp2955Clock200DisplayName", ShortNameResourceKey = "Usrp2955Clock200ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
-    [WithDiagramIconsMetadata(PartsViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", SearchIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/IconView_USRPRIO160x160.xml")]
+    [WithPaletteDisplayInfoMetadata(typeof(Usrp2955CatalogItem), "Usrp2955Clock200DisplayName", ShortNameResourceKey = "Usrp2955Clock200ShortName", PaletteIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPaletteIcon, SmallIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
+    [WithDiagramIconsMetadata(PartsViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, SearchIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, IconViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioIconViewIcon)]
     public class Usrp2955CatalogItem : ICatalogItemExport<FpgaExternalDeviceKind>
     {
         /// <summary>
@@ -356,8 +357,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     [WithHardwareIdentifierMetadata("National Instruments", ModelName, 6, UsrpCatalogConstants.VendorId, ProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForRun)]
     [WithContextHelpMetadata("USRP-2974", "Model")]
-    [WithPaletteDisplayInfoMetadata(typeof(Usrp2974CatalogItem), "Usrp2974Clock200DisplayName", ShortNameResourceKey = "Usrp2974Clock200ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
-    [WithDiagramIconsMetadata(PartsViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", SearchIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/IconView_USRPRIO160x160.xml")]
+    [WithPaletteDisplayInfoMetadata(typeof(Usrp2974CatalogItem), "Usrp2974Clock200DisplayName", ShortNameResourceKey = "Usrp2974Clock200ShortName", PaletteIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPaletteIcon, SmallIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
+    [WithDiagramIconsMetadata(PartsViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, SearchIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, IconViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioIconViewIcon)]
     public class Usrp2974CatalogItem : ICatalogItemExport<UsrpRioRealTimeFpgaExternalDeviceKind>
     {
         internal const string LocalName = "USRP-2974";
@@ -403,8 +404,8 @@ namespace NationalInstruments.Usrp.SystemDesign.SystemModel
     [WithHardwareIdentifierMetadata(UsrpCatalogConstants.RioUsrpBusType, UsrpCatalogConstants.VendorId, ProductId)]
     [WithPlatformSupportMetadata(PlatformSupportType.AvailableForDesignAndRun)]
     [WithContextHelpMetadata("USRP-X410", "Model")]
-    [WithPaletteDisplayInfoMetadata(typeof(UsrpX410CatalogItem), "UsrpX410DisplayName", ShortNameResourceKey = "UsrpX410ShortName", PaletteIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/Palette_USRPRIO40x40.xml", SmallIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
-    [WithDiagramIconsMetadata(PartsViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", SearchIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/PartsView_USRPRio40x40.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.Usrp.SystemDesign.Plugin;component/Resources/NineGridImages/IconView_USRPRIO160x160.xml")]
+    [WithPaletteDisplayInfoMetadata(typeof(UsrpX410CatalogItem), "UsrpX410DisplayName", ShortNameResourceKey = "UsrpX410ShortName", PaletteIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPaletteIcon, SmallIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, Weight = 0.4, ParentCategory = typeof(DesktopUsrpRioPaletteCategory))]
+    [WithDiagramIconsMetadata(PartsViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, SearchIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioPartsViewIcon, IconViewIconPath = UsrpSystemDiagramDisplayConstants.UsrpRioIconViewIcon)]
     public class UsrpX410CatalogItem : ICatalogItemExport<UsrpX400FpgaExternalDeviceKind>
     {
         /// <summary>
