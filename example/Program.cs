@@ -1,4 +1,4 @@
-// Does the host's part for the plug-in's jobs: loads the plug-in through MEF and answers one command.
+// Does the host's part for the plug-in: loads the plug-in through MEF and answers one command.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the host design environment: the host's side of the plug-in's jobs. It composes the
+// Stand-in for the host design environment: the host's side of the plug-in. It composes the
 // plug-in through MEF, builds catalog entries into processes, keeps the registered services and
 // looks up what the example and the tests read. The host is a proprietary program.
 using System;

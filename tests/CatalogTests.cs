@@ -16,7 +16,7 @@ namespace NationalInstruments.Usrp.SystemDesign.Tests
 {
     public class CatalogTests
     {
-        #region Jobs
+        #region Host workflows
 
         [Fact]
         public void PaletteListsEveryEntryWithNamesFromTheResources()

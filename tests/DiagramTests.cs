@@ -14,7 +14,7 @@ namespace NationalInstruments.Usrp.SystemDesign.Tests
 {
     public class DiagramTests
     {
-        #region Jobs
+        #region Host workflows
 
         [Fact]
         public void DiagramServicesAreRegisteredPerKind()

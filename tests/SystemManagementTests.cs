@@ -13,7 +13,7 @@ namespace NationalInstruments.Usrp.SystemDesign.Tests
 {
     public class SystemManagementTests
     {
-        #region Jobs
+        #region Host workflows
 
         [Fact]
         public void CabledKindsShareTheRequiredDrivers()
